@@ -12,8 +12,371 @@ namespace ClientProgrammingSoftwave
 {      
     public partial class MainForm : Form
     {
+        #region -公有数据-
+        /// <summary>
+        /// 区域数目上限 数目页为每个区域带一个信道数目 共8个
+        /// </summary>
+        public const int ZONE_SIZE = 8;
+        /// <summary>
+        /// 联系人数目上限 16包 每包8个
+        /// </summary>
+        public const int LINKMAN_SIZE = 128;
+        /// <summary>
+        /// 短信数目上限 5包 每包4条
+        /// </summary>
+        public const int SMS_SIZE = 20;
+        /// <summary>
+        /// 一次读写的进度步数: 握手之后每个请求一步
+        /// (机型1 + 基础配置2 + 区域32 + 联系人16 + 接收组32 + 短信5 + 扫描列表8 + 读写确认1)
+        /// </summary>
+        public const int PROGRESS_MAX = 97;
+        /// <summary>
+        /// 本软件支持的机型
+        /// </summary>
+        public const string DEVICE_TYPE = "DMR-01";
+
+        /// <summary>
+        /// 通信端口 没有端口时为"无"
+        /// </summary>
+        public static string comPort = "无";
+        public static DataTable dtDeviceInfo;
+        public static DataTable dtBaseConfigInfo;
+        public static DataTable dtLinkman;
+        public static DataTable dt_SMS;
+        public static int zoneNum;
+        public static int[] channelNum;
+        public static List<string> listZoneName;
+        public static List<List<string>> listChannelName;
+        public static List<DataTable> listChannelInfo;
+        public static List<string> listRxGroupListName;
+        public static List<List<int>> listRxGroupListMember;
+        public static List<string> listScanListName;
+        public static List<DataTable> listScanListMember;
+        public static int linkmanNum;
+        public static int rxGroupListNum;
+        public static int SMS_Num;
+        public static int scanListNum;
+
+        private enum positionSet { First, Up, Down, Last }
+        /// <summary>
+        /// 当前单元格的编辑控件 在EditingControlShowing中获得
+        /// </summary>
+        private TextBox textBoxControl;
+        private ComboBox comboBoxControl;
+        private bool cellEditingFlag = false;
+        private int currentZone = 0;
+        private int currentChannel = 0;
+
+        public MainForm()
+        {
+            InitializeComponent();
+
+            // Mono commits an edited cell before it raises CellLeave, where .NET raises CellLeave
+            // first. There the contact rules run from CellValidating, while the cell still holds
+            // its old value, and the cell keeps the editor's text, which the rules may put back.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                dataGridView1.CellValidating += (sender, e) => dataGridView1_CellLeave(sender, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+                dataGridView1.CellEndEdit += (sender, e) => dataGridView1[e.ColumnIndex, e.RowIndex].Value = (e.ColumnIndex == 1) ? comboBoxControl.Text : textBoxControl.Text;
+            }
+
+            comboBox_ComPort.Items.AddRange(SerialPort.GetPortNames());
+            if (comboBox_ComPort.Items.Count == 0)
+            {
+                comboBox_ComPort.Items.Add("无");
+            }
+            comboBox_ComPort.SelectedIndex = 0;
+
+            dataInit();
+            updateFormData();
+            //新建区域1 信道1
+            zoneAdd();
+        }
+
+        /// <summary>
+        /// 读频时更换机型和频率范围 机型不支持或频率范围不存在时返回false
+        /// </summary>
+        public static bool deviceInfoChange(string deviceType, byte freqRangeIndex)
+        {
+            if (deviceType != DEVICE_TYPE || freqRangeIndex > 3)
+            {
+                return false;
+            }
+            dtDeviceInfo.Rows[0]["DeviceType"] = deviceType;
+            dtDeviceInfo.Rows[0]["FreqRangeIndex"] = freqRangeIndex;
+            return true;
+        }
+
+        /// <summary>
+        /// Appends one empty channel table for a zone. The column names must match the ones that
+        /// sendDataHandle and updateDataInit read and write.
+        /// </summary>
+        public static void listChannelInfoDataTableAdd()
+        {
+            DataTable dt = new DataTable();
+            DataColumnCollection columns = dt.Columns;
+            DataColumn[] dcs = new DataColumn[]{
+            new DataColumn("RxFreq",typeof(string)),
+            new DataColumn("TxFreq",typeof(string)),
+            new DataColumn("WorkMode",typeof(int)),
+            new DataColumn("PowerLevel",typeof(int)),
+            new DataColumn("TxLimit",typeof(int)),
+            new DataColumn("Rx_CC",typeof(int)),
+            new DataColumn("Tx_CC",typeof(int)),
+            new DataColumn("TxLinkman",typeof(int)),
+            new DataColumn("RxGroupList",typeof(int)),
+            new DataColumn("VoiceEncryptEnable",typeof(bool)),
+            new DataColumn("VoiceEncrypt",typeof(string)),
+            new DataColumn("SlotSelect",typeof(int)),
+            new DataColumn("TDMA",typeof(bool)),
+            new DataColumn("RxSubType",typeof(int)),
+            new DataColumn("Rx_CTCSS",typeof(string)),
+            new DataColumn("Rx_DCS",typeof(string)),
+            new DataColumn("TxSubType",typeof(int)),
+            new DataColumn("Tx_CTCSS",typeof(string)),
+            new DataColumn("Tx_DCS",typeof(string)),
+            new DataColumn("BandWidth",typeof(int)),
+            new DataColumn("Compand",typeof(bool)),
+            new DataColumn("Emphasize",typeof(bool)),
+            new DataColumn("OnlyRx",typeof(bool)),
+            };
+
+            columns.AddRange(dcs);
+
+            MainForm.listChannelInfo.Add(dt);
+        }
+        #endregion
+
+        #region -数据初始化及显示-
+        /// <summary>
+        /// 新建配置: 全呼、组呼、个呼各一个联系人 一条短信 一个接收组 一个扫描列表 系统参数为0
+        /// 区域由zoneAdd建立
+        /// </summary>
+        private void dataInit()
+        {
+            dtDeviceInfo = new DataTable();
+            dtDeviceInfo.Columns.AddRange(new DataColumn[]{
+                new DataColumn("DeviceType"),
+                new DataColumn("FreqRangeIndex",typeof(int)),
+                new DataColumn("SoftwareVersion"),
+                new DataColumn("LastProgramDate"),
+                new DataColumn("ProgramPassword"),
+                new DataColumn("ChangePasswordEn",typeof(bool)),
+                new DataColumn("ChangePassword"),
+            });
+            dtDeviceInfo.Rows.Add(DEVICE_TYPE, 0, "", "", "", false, "");
+
+            //系统参数 下拉框保存选项序号
+            dtBaseConfigInfo = new DataTable();
+            foreach (string name in new string[] { "NoiseLevel", "SavePowerMode", "TOT", "VoxLevel", "VoxDelayTime",
+                "OpenAlertTone", "LowBatAlertTone", "KeyAlertTone", "DigitCallAlertTone", "SMS_AlertTone", "Voicebroadcast",
+                "LongPressTime", "PF1_ShortPress", "PF1_LongPress", "PF2_ShortPress", "PF2_LongPress",
+                "P1_ShortPress", "P1_LongPress", "P2_ShortPress", "P2_LongPress", "LanguageDisplay",
+                "BacklightLevel", "BacklightTime", "LockKeyTime", "RemoteMoniTime", "ScanListSelect" })
+            {
+                dtBaseConfigInfo.Columns.Add(name, typeof(int)).DefaultValue = 0;
+            }
+            dtBaseConfigInfo.Columns.Add("LocalID").DefaultValue = "1";
+            dtBaseConfigInfo.Columns.Add("FreqDisplay", typeof(bool)).DefaultValue = false;
+            dtBaseConfigInfo.Rows.Add(dtBaseConfigInfo.NewRow());
+
+            dtLinkman = new DataTable();
+            dtLinkman.Columns.AddRange(new DataColumn[] { new DataColumn("Alias"), new DataColumn("CallType"), new DataColumn("CallID") });
+            dtLinkman.Rows.Add("全呼", "全呼", "16777215");
+            dtLinkman.Rows.Add("组呼1", "组呼", "1");
+            dtLinkman.Rows.Add("个呼1", "个呼", "1");
+
+            dt_SMS = new DataTable();
+            dt_SMS.Columns.Add("SMS");
+            dt_SMS.Rows.Add("Hello!");
+
+            listRxGroupListName = new List<string> { "接收组1" };
+            listRxGroupListMember = new List<List<int>> { new List<int> { 1 } };
+
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Zone", typeof(int));
+            dt.Columns.Add("Channel", typeof(int));
+            dt.Rows.Add(0, 0);
+            listScanListName = new List<string> { "扫描列表1" };
+            listScanListMember = new List<DataTable> { dt };
+
+            zoneNum = 0;
+            channelNum = new int[ZONE_SIZE];
+            listZoneName = new List<string>();
+            listChannelName = new List<List<string>>();
+            listChannelInfo = new List<DataTable>();
+        }
+
+        /// <summary>
+        /// 用数据刷新各页 启动时和读频之后调用
+        /// </summary>
+        private void updateFormData()
+        {
+            //区域信道树
+            treeView1.Nodes.Clear();
+            TreeNode node = treeView1.Nodes.Add(DEVICE_TYPE).Nodes.Add("信道信息");
+            for (int i = 0; i < zoneNum; i++)
+            {
+                TreeNode zoneNode = node.Nodes.Add(listZoneName[i]);
+                foreach (string channelName in listChannelName[i])
+                {
+                    zoneNode.Nodes.Add(channelName);
+                }
+            }
+            treeView1.ExpandAll();
+
+            //通讯录 发射联系人第一项为"无"
+            dataGridView1.Rows.Clear();
+            comboBox_TxLinkman.Items.Clear();
+            comboBox_TxLinkman.Items.Add("无");
+            foreach (DataRow row in dtLinkman.Rows)
+            {
+                int rowIndex = dataGridView1.Rows.Add(row.ItemArray);
+                dataGridView1.Rows[rowIndex].Cells[2].ReadOnly = (row[1].ToString() == "全呼");
+                comboBox_TxLinkman.Items.Add(row[0]);
+            }
+
+            //短信
+            dataGridView2.Rows.Clear();
+            foreach (DataRow row in dt_SMS.Rows)
+            {
+                dataGridView2.Rows.Add(row.ItemArray);
+            }
+
+            //系统参数 下拉框名称为"comboBox_"加列名
+            foreach (DataColumn column in dtBaseConfigInfo.Columns)
+            {
+                foreach (Control control in Controls.Find("comboBox_" + column.ColumnName, true))
+                {
+                    ((ComboBox)control).SelectedIndex = Convert.ToInt32(dtBaseConfigInfo.Rows[0][column]);
+                }
+            }
+            textBox_LocalID.Text = dtBaseConfigInfo.Rows[0]["LocalID"].ToString();
+            checkBox_FreqDisplay.Checked = Convert.ToBoolean(dtBaseConfigInfo.Rows[0]["FreqDisplay"]);
+        }
+
+        /// <summary>
+        /// 通讯录表中某一列是否已有该字符串
+        /// </summary>
+        private bool stringCompare(DataGridView dataGridView, int column, string value)
+        {
+            foreach (DataGridViewRow row in dataGridView.Rows)
+            {
+                if (Convert.ToString(row.Cells[column].Value) == value)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 名称列表中是否已有该名称
+        /// </summary>
+        private bool stringCompare(List<string> list, string value)
+        {
+            return list.Contains(value);
+        }
+
+        /// <summary>
+        /// 通讯录表中是否已有该呼叫类型和该ID的一行
+        /// </summary>
+        private bool ID_Compare(DataGridView dataGridView, string callType, int id)
+        {
+            foreach (DataGridViewRow row in dataGridView.Rows)
+            {
+                if (Convert.ToString(row.Cells[1].Value) == callType && Convert.ToString(row.Cells[2].Value) == id.ToString())
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 新信道的默认参数 格式与读频所得相同
+        /// </summary>
+        private void listChannelInfoInit(int zone, int channel)
+        {
+            listChannelInfo[zone].Rows[channel].ItemArray = new object[] {
+                "438.50000", "438.50000",       //RxFreq TxFreq
+                0, 0, 0, 0, 0,                  //WorkMode PowerLevel TxLimit Rx_CC Tx_CC
+                0, 0,                           //TxLinkman RxGroupList
+                false, "0", 0, false,           //VoiceEncryptEnable VoiceEncrypt SlotSelect TDMA
+                0, "63.0", "017",               //RxSubType(无亚音) Rx_CTCSS Rx_DCS
+                0, "63.0", "017",               //TxSubType(无亚音) Tx_CTCSS Tx_DCS
+                0, false, false, false };       //BandWidth Compand Emphasize OnlyRx
+        }
+
+        /// <summary>
+        /// 显示信道参数(只读)及其发射联系人
+        /// </summary>
+        private void getListChannelInfo(int zone, int channel)
+        {
+            dataGridView_ChannelInfo.DataSource = listChannelInfo[zone];
+            dataGridView_ChannelInfo.CurrentCell = dataGridView_ChannelInfo[0, channel];
+            comboBox_TxLinkman.SelectedIndex = Convert.ToInt32(listChannelInfo[zone].Rows[channel]["TxLinkman"]);
+        }
+        #endregion
+
+        #region -读写频-
+        /// <summary>
+        /// 选择通信端口
+        /// </summary>
+        private void comboBox_ComPort_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            comPort = comboBox_ComPort.Text;
+        }
+
+        /// <summary>
+        /// 读频 成功后各页显示读到的数据
+        /// </summary>
+        private void button_Read_Click(object sender, EventArgs e)
+        {
+            using (ProgramForm programForm = new ProgramForm(false))
+            {
+                if (programForm.ShowDialog(this) == DialogResult.OK)
+                {
+                    updateFormData();
+                    zonePosition(positionSet.First);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 写频 写频确认块带上写频日期
+        /// </summary>
+        private void button_Write_Click(object sender, EventArgs e)
+        {
+            dtDeviceInfo.Rows[0]["LastProgramDate"] = DateTime.Now.ToString("yyyy-MM-dd");
+            using (ProgramForm programForm = new ProgramForm(true))
+            {
+                programForm.ShowDialog(this);
+            }
+        }
+        #endregion
+
         #region -私有代码-
         #region 通讯录
+        /// <summary>
+        /// 通讯录表 获得当前单元格控件的句柄
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control.GetType().BaseType.Name == "TextBox")
+            {
+                textBoxControl = (TextBox)e.Control;//获得当前文本框的句柄
+                e.Control.KeyPress += new KeyPressEventHandler(dataGridView1_CellKeyPress);//每次都添加键盘事件
+            }
+            else if (e.Control.GetType().BaseType.Name == "ComboBox")
+            {
+                comboBoxControl = (ComboBox)e.Control;//获得当前下拉框的句柄
+            }
+            cellEditingFlag = true;
+        }
+
 
         /// <summary>
         /// 通讯录表 单元格校验
@@ -944,18 +1307,18 @@ namespace ClientProgrammingSoftwave
                                 {
                                     return;
                                 }
-                                // After RemoveAt, childNode.Index no longer gives the old
-                                // position. The code below reads childNode.Index expecting the old
-                                // position, so this order matters to everything that follows.
-                                node.Nodes.RemoveAt(childNode.Index);
+                                // The old position is kept before RemoveAt, because a removed
+                                // node's Index no longer gives it (under mono it reads 0).
+                                int zoneIndex = childNode.Index;
+                                node.Nodes.RemoveAt(zoneIndex);
 
                                 //更改当前区域何信道
-                                listZoneName.RemoveAt(childNode.Index);
-                                listChannelName.RemoveAt(childNode.Index);
-                                listChannelInfo.RemoveAt(childNode.Index);
+                                listZoneName.RemoveAt(zoneIndex);
+                                listChannelName.RemoveAt(zoneIndex);
+                                listChannelInfo.RemoveAt(zoneIndex);
 
                                 //信道更改
-                                for(int i=childNode.Index;i< ZONE_SIZE-1;i++)
+                                for(int i=zoneIndex;i< ZONE_SIZE-1;i++)
                                 {
                                     // channelNum is a fixed ZONE_SIZE array, so later counts move
                                     // down by one and the last slot is cleared.
@@ -964,7 +1327,7 @@ namespace ClientProgrammingSoftwave
                                 channelNum[ZONE_SIZE - 1] = 0;
                                
                                 //区域确定
-                                currentZone = childNode.Index;
+                                currentZone = zoneIndex;
                                 // When the last zone was deleted, the selection moves to the zone
                                 // before it. At least one zone always stays, because zoneNum is
                                 // never brought below 1.
@@ -994,7 +1357,7 @@ namespace ClientProgrammingSoftwave
                                         int num = Convert.ToInt32(listScanListMember[i].Rows[item][0]);
 
                                         //若发现有该区域 删除该条数据
-                                        if (num== childNode.Index )
+                                        if (num== zoneIndex )
                                         {
                                             listScanListMember[i].Rows.RemoveAt(item);
                                           
@@ -1008,7 +1371,7 @@ namespace ClientProgrammingSoftwave
                                     
                                  }
                             
-                                //进行第二次遍历  所有大于childNode.Index的数据-1
+                                //进行第二次遍历  所有大于zoneIndex的数据-1
                                 for (int i = 0; i < listScanListMember.Count; i++)
                                 {
                                     for (int item = 0; item < listScanListMember[i].Rows.Count; item++)
@@ -1016,7 +1379,7 @@ namespace ClientProgrammingSoftwave
                                         int num = Convert.ToInt32(listScanListMember[i].Rows[item][0]);
 
                                         //若发现有该区域 修改该条数据
-                                        if (num > childNode.Index)
+                                        if (num > zoneIndex)
                                         {
                                             listScanListMember[i].Rows[item][0] = num-1;
 
@@ -1086,6 +1449,62 @@ namespace ClientProgrammingSoftwave
             getListChannelInfo(currentZone, currentChannel);
 
         }
+        /// <summary>
+        /// 添加区域按钮
+        /// </summary>
+        private void button_ZoneAdd_Click(object sender, EventArgs e)
+        {
+            zoneAdd();
+        }
+
+        /// <summary>
+        /// 删除区域按钮
+        /// </summary>
+        private void button_ZoneDelete_Click(object sender, EventArgs e)
+        {
+            zoneDelete();
+        }
+
+        /// <summary>
+        /// 第一个区域按钮
+        /// </summary>
+        private void button_ZoneFirst_Click(object sender, EventArgs e)
+        {
+            zonePosition(positionSet.First);
+        }
+
+        /// <summary>
+        /// 上一个区域按钮
+        /// </summary>
+        private void button_ZoneUp_Click(object sender, EventArgs e)
+        {
+            zonePosition(positionSet.Up);
+        }
+
+        /// <summary>
+        /// 下一个区域按钮
+        /// </summary>
+        private void button_ZoneDown_Click(object sender, EventArgs e)
+        {
+            zonePosition(positionSet.Down);
+        }
+
+        /// <summary>
+        /// 最后一个区域按钮
+        /// </summary>
+        private void button_ZoneLast_Click(object sender, EventArgs e)
+        {
+            zonePosition(positionSet.Last);
+        }
+
+        /// <summary>
+        /// 添加信道按钮
+        /// </summary>
+        private void button_ChannelAdd_Click(object sender, EventArgs e)
+        {
+            channelAdd();
+        }
+
         //添加信道
         private void channelAdd()
         {

@@ -119,6 +119,12 @@ namespace ClientProgrammingSoftwave
         {
             if (programFlag)
             {
+                // Mono never raises DataReceived, so there the tick hands the waiting bytes on.
+                if (Type.GetType("Mono.Runtime") != null && serialPort1.IsOpen)
+                {
+                    serialPort1_DataReceived(serialPort1, null);
+                }
+
                 if (rxDataDelayTimeCnt > 0)
                 {
                     // The end of a frame is reached only when no byte has arrived for the whole
@@ -1157,45 +1163,6 @@ namespace ClientProgrammingSoftwave
         }
 
         /// <summary>
-        /// Appends one empty channel table for a zone. The column names must match the ones that
-        /// sendDataHandle and updateDataInit read and write.
-        /// </summary>
-        private void listChannelInfoDataTableAdd()
-        {
-            DataTable dt = new DataTable();
-            DataColumnCollection columns = dt.Columns;
-            DataColumn[] dcs = new DataColumn[]{
-            new DataColumn("RxFreq",typeof(string)),
-            new DataColumn("TxFreq",typeof(string)),
-            new DataColumn("WorkMode",typeof(int)),
-            new DataColumn("PowerLevel",typeof(int)),
-            new DataColumn("TxLimit",typeof(int)),
-            new DataColumn("Rx_CC",typeof(int)),
-            new DataColumn("Tx_CC",typeof(int)),
-            new DataColumn("TxLinkman",typeof(int)),
-            new DataColumn("RxGroupList",typeof(int)),
-            new DataColumn("VoiceEncryptEnable",typeof(bool)),
-            new DataColumn("VoiceEncrypt",typeof(string)),
-            new DataColumn("SlotSelect",typeof(int)),
-            new DataColumn("TDMA",typeof(bool)),
-            new DataColumn("RxSubType",typeof(int)),
-            new DataColumn("Rx_CTCSS",typeof(string)),
-            new DataColumn("Rx_DCS",typeof(string)),
-            new DataColumn("TxSubType",typeof(int)),
-            new DataColumn("Tx_CTCSS",typeof(string)),
-            new DataColumn("Tx_DCS",typeof(string)),
-            new DataColumn("BandWidth",typeof(int)),
-            new DataColumn("Compand",typeof(bool)),
-            new DataColumn("Emphasize",typeof(bool)),
-            new DataColumn("OnlyRx",typeof(bool)),
-            };
-
-            columns.AddRange(dcs);
-
-            MainForm.listChannelInfo.Add(dt);
-        }
-
-        /// <summary>
         /// Turns the replies collected during a read into MainForm data. It returns false, and
         /// leaves the zone, channel, contact, group, message and scan list data as it was, when the
         /// count page is out of range. Device info has already been overwritten by then.
@@ -1333,7 +1300,7 @@ namespace ClientProgrammingSoftwave
             {
                 List<string> listcNmae = new List<string>();
                 MainForm.listChannelName.Add(listcNmae);
-                listChannelInfoDataTableAdd();
+                MainForm.listChannelInfoDataTableAdd();
 
                 // Number of 4-channel parts, rounded up. For example, 10 channels give 3 parts,
                 // and the last part holds 2.
