@@ -83,7 +83,7 @@ namespace ClientProgrammingSoftwave
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "InputPasswordForm";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "输入密码";
             this.ResumeLayout(false);
             this.PerformLayout();
