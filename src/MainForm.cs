@@ -368,6 +368,7 @@ namespace ClientProgrammingSoftwave
             if (e.Control.GetType().BaseType.Name == "TextBox")
             {
                 textBoxControl = (TextBox)e.Control;//获得当前文本框的句柄
+                e.Control.KeyPress -= new KeyPressEventHandler(dataGridView1_CellKeyPress);
                 e.Control.KeyPress += new KeyPressEventHandler(dataGridView1_CellKeyPress);//每次都添加键盘事件
             }
             else if (e.Control.GetType().BaseType.Name == "ComboBox")
@@ -444,7 +445,7 @@ namespace ClientProgrammingSoftwave
             else if (dataGridView1.CurrentCell.ColumnIndex == 2)
             {
                 //只能输入数字和退格键
-                if (!((char.IsNumber(e.KeyChar)) || (e.KeyChar == '\b')))
+                if (!(((e.KeyChar >= '0') && (e.KeyChar <= '9')) || (e.KeyChar == '\b')))
                 {
                     // Non-digit keys are rejected here, but the check below still runs and may set
                     // Handled again; both only ever set it to true.
@@ -623,8 +624,8 @@ namespace ClientProgrammingSoftwave
                     return;
                 }
 
-                // KeyPress allows digits only and at most 8 of them, so Convert.ToInt32 here gets
-                // a numeric string of up to 8 digits, which is within int range.
+                // KeyPress allows the digits 0-9 only and at most 8 of them, so Convert.ToInt32
+                // here gets a numeric string of up to 8 digits, which is within int range.
                 if ((Convert.ToInt32(textBoxControl.Text) < 1) || (Convert.ToInt32(textBoxControl.Text) > 16776415))
                 {
                     textBoxControl.Text = Convert.ToString(dataGridView1.CurrentCell.Value);
@@ -788,9 +789,9 @@ namespace ClientProgrammingSoftwave
                 // is used.
                 textBoxControl = new TextBox();
                 textBoxControl = (TextBox)e.Control;//获得当前文本框的句柄
-                // A KeyPress handler is attached every time an editor is shown. The grid reuses
-                // its editing control, so the handler can end up attached more than once; the
-                // handler only ever sets Handled to true, so repeat runs give the same result.
+                // The grid reuses its editing control, so the KeyPress handler is taken off before
+                // it is attached again, and it stays attached once.
+                e.Control.KeyPress -= new KeyPressEventHandler(dataGridView2_CellKeyPress);
                 e.Control.KeyPress += new KeyPressEventHandler(dataGridView2_CellKeyPress);//每次都添加键盘事件 单元格鼠标事件
 
             }
@@ -912,7 +913,7 @@ namespace ClientProgrammingSoftwave
         private void textBox_LocalID_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字和退格键
-            if (!((char.IsNumber(e.KeyChar)) || (e.KeyChar == '\b')))
+            if (!(((e.KeyChar >= '0') && (e.KeyChar <= '9')) || (e.KeyChar == '\b')))
             {
                 e.Handled = true;
             }

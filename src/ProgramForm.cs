@@ -213,6 +213,7 @@ namespace ClientProgrammingSoftwave
                     cmdBlock = 0;
                     cmdPage = 0;
                     cmdPart = 0;
+                    progressBar1.Value = 0;
                     // The delay and retry counters are set before the first send, so a radio that
                     // does not answer is caught by the timer.
                     sendDataHandle(cmdBlock, cmdPage, cmdPart);
@@ -737,9 +738,10 @@ namespace ClientProgrammingSoftwave
                     else
                     {
                         listByte.Clear();
-                        // The dialog result is OK even when the counts were rejected, and the
-                        // caller receives it in both branches.
-                        DialogResult = System.Windows.Forms.DialogResult.OK;
+                        // The counts were rejected, so the read is reported as failed and the
+                        // caller does not refresh its pages.
+                        MessageBox.Show("读频失败!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        DialogResult = System.Windows.Forms.DialogResult.Cancel;
                         Close();
                     }
                     return;

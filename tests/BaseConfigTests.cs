@@ -41,6 +41,7 @@ namespace ClientProgrammingSoftwave.Tests
             {
                 TextBox localID = driver.Get<TextBox>("textBox_LocalID");
                 Assert.True(FormDriver.Blocked(localID, '-'));
+                Assert.True(FormDriver.Blocked(localID, '１'));
                 localID.Text = "12345678";
                 Assert.True(FormDriver.Blocked(localID, '1'));
                 Assert.False(FormDriver.Blocked(localID, '\b'));

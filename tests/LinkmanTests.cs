@@ -85,6 +85,7 @@ namespace ClientProgrammingSoftwave.Tests
                 grid.BeginEdit(true);
                 TextBox editor = (TextBox)grid.EditingControl;
                 Assert.True(FormDriver.Blocked(editor, 'x'));
+                Assert.True(FormDriver.Blocked(editor, '１'));
                 editor.Text = "12345678";
                 Assert.True(FormDriver.Blocked(editor, '9'));
                 Assert.False(FormDriver.Blocked(editor, '\b'));

@@ -68,7 +68,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void AnotherModelOrRangeStopsTheSession()
+        public void AnotherModelOrRangeOrABlankRadioStopsTheSession()
         {
             using (RadioStandIn radio = new RadioStandIn("--model OTHER"))
             using (FormDriver driver = new FormDriver())
@@ -83,6 +83,13 @@ namespace ClientProgrammingSoftwave.Tests
             {
                 driver.Program("button_Read");
                 Assert.Equal(new[] { "机型或频率范围不存在!" }, driver.Messages);
+            }
+            // A radio never written holds no counts, so the read is reported as failed.
+            using (RadioStandIn radio = new RadioStandIn())
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.Program("button_Read");
+                Assert.Equal(new[] { "读频失败!" }, driver.Messages);
             }
         }
 
