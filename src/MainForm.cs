@@ -39,6 +39,10 @@ namespace ClientProgrammingSoftwave
         /// 通信端口 没有端口时为"无"
         /// </summary>
         public static string comPort = "无";
+        /// <summary>
+        /// 是否运行在mono上
+        /// </summary>
+        public static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
         public static DataTable dtDeviceInfo;
         public static DataTable dtBaseConfigInfo;
         public static DataTable dtLinkman;
@@ -74,7 +78,7 @@ namespace ClientProgrammingSoftwave
             // Mono commits an edited cell before it raises CellLeave, where .NET raises CellLeave
             // first. There the contact rules run from CellValidating, while the cell still holds
             // its old value, and the cell keeps the editor's text, which the rules may put back.
-            if (Type.GetType("Mono.Runtime") != null)
+            if (isMono)
             {
                 dataGridView1.CellValidating += (sender, e) => dataGridView1_CellLeave(sender, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
                 dataGridView1.CellEndEdit += (sender, e) => dataGridView1[e.ColumnIndex, e.RowIndex].Value = (e.ColumnIndex == 1) ? comboBoxControl.Text : textBoxControl.Text;

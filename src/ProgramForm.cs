@@ -120,7 +120,7 @@ namespace ClientProgrammingSoftwave
             if (programFlag)
             {
                 // Mono never raises DataReceived, so there the tick hands the waiting bytes on.
-                if (Type.GetType("Mono.Runtime") != null && serialPort1.IsOpen)
+                if (MainForm.isMono && serialPort1.IsOpen)
                 {
                     serialPort1_DataReceived(serialPort1, null);
                 }
