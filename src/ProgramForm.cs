@@ -220,7 +220,7 @@ namespace ClientProgrammingSoftwave
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show(exception.Message.ToString(), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(exception.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
@@ -278,7 +278,7 @@ namespace ClientProgrammingSoftwave
 
             for (i = 0; i < len; i++)
             {
-                RxDataBuff[rxDataCnt++] = (byte)buf[i];
+                RxDataBuff[rxDataCnt++] = buf[i];
             
             }
 
@@ -309,15 +309,15 @@ namespace ClientProgrammingSoftwave
 
             // buf[5] is the payload length. A whole frame is buf[5] + 8 bytes. For example, a
             // 15-byte payload needs 23 bytes.
-            if (len < (int)buf[5] + 8)
+            if (len < buf[5] + 8)
             {
                 return;
             }
 
             // The CRC covers the header and the payload (buf[5] + 6 bytes) and is stored low byte
             // first right after them.
-            crc = crc16(buf, (int)buf[5] + 6);
-            msg_crc = (ushort)((buf[(int)buf[5] + 7] << 8) | buf[(int)buf[5] + 6]);
+            crc = crc16(buf, buf[5] + 6);
+            msg_crc = (ushort)((buf[buf[5] + 7] << 8) | buf[buf[5] + 6]);
             if (crc != msg_crc)
             {
                 return;
@@ -350,7 +350,7 @@ namespace ClientProgrammingSoftwave
                         if (cmdPage == 0x00)        //机型匹配&页长度
                         {
                             if (!String.Equals(Convert.ToString(MainForm.dtDeviceInfo.Rows[0]["DeviceType"]), byteArrayToString(buf, 7, 16)) ||
-                            Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]) != (byte)buf[23])
+                            Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]) != buf[23])
                             {
                                 programFlag = false;
                                 listByte.Clear();
@@ -1079,7 +1079,7 @@ namespace ClientProgrammingSoftwave
                         for (int i = 0; i < MainForm.listRxGroupListMember[page].Count; i++)
                         {
                             txDataBuff[indexCnt++] = (byte)i;
-                            int ID = (int)MainForm.listRxGroupListMember[page][i];
+                            int ID = MainForm.listRxGroupListMember[page][i];
 
                             txDataBuff[indexCnt++] = (byte)ID;
                             txDataBuff[indexCnt++] = (byte)(ID >> 8);
@@ -1150,13 +1150,13 @@ namespace ClientProgrammingSoftwave
 
             // For example, a 15-byte payload makes 6 + 15 = 21 bytes under the CRC, with the CRC
             // at bytes 21 and 22, low byte first, and 23 bytes written in all.
-            ushort crc = crc16(txDataBuff, (int)txDataBuff[5] + 6);
-            txDataBuff[(int)txDataBuff[5] + 6] = (byte)crc;
-            txDataBuff[(int)txDataBuff[5] + 7] = (byte)(crc >> 8);
+            ushort crc = crc16(txDataBuff, txDataBuff[5] + 6);
+            txDataBuff[txDataBuff[5] + 6] = (byte)crc;
+            txDataBuff[txDataBuff[5] + 7] = (byte)(crc >> 8);
 
             if (serialPort1.IsOpen)
             {
-                serialPort1.Write(txDataBuff, 0, (int)txDataBuff[5] + 8);
+                serialPort1.Write(txDataBuff, 0, txDataBuff[5] + 8);
             }
             else
             {
@@ -1176,7 +1176,7 @@ namespace ClientProgrammingSoftwave
             int index = findUpdateData(0x01, 0x00, 0x00);
             MainForm.dtDeviceInfo.Rows[0]["DeviceType"] = byteArrayToString(listByte[index], 7, 16);
             // Range indexes above 3 are stored as 3.
-            if ((byte)listByte[index][23] <= 3)
+            if (listByte[index][23] <= 3)
             {
                 MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"] = listByte[index][23];
             }
@@ -1211,32 +1211,32 @@ namespace ClientProgrammingSoftwave
             // bytes 7–14 the channels per zone, and bytes 15–18 the counts of contacts, groups,
             // messages and scan lists. Each count must lie within the page and part limits stepped
             // through in recieveDataHandle.
-            if ((byte)listByte[index][6] < 1 || (byte)listByte[index][6] > MainForm.ZONE_SIZE)
+            if (listByte[index][6] < 1 || listByte[index][6] > MainForm.ZONE_SIZE)
                 return false;
             for (int i = 0; i < MainForm.ZONE_SIZE; i++)
             {
-                if (i < (byte)listByte[index][6])
+                if (i < listByte[index][6])
                 {
-                    if ((byte)listByte[index][7 + i] < 1 || (byte)listByte[index][7 + i] > 16)
+                    if (listByte[index][7 + i] < 1 || listByte[index][7 + i] > 16)
                         return false;
                 }
             }
-            if ((byte)listByte[index][15] < 1 || (byte)listByte[index][15] > 128)
+            if (listByte[index][15] < 1 || listByte[index][15] > 128)
                 return false;
-            if ((byte)listByte[index][16] < 1 || (byte)listByte[index][16] > 32)
+            if (listByte[index][16] < 1 || listByte[index][16] > 32)
                 return false;
-            if ((byte)listByte[index][17] < 1 || (byte)listByte[index][17] > 20)
+            if (listByte[index][17] < 1 || listByte[index][17] > 20)
                 return false;
-            if ((byte)listByte[index][18] < 1 || (byte)listByte[index][18] > 8)
+            if (listByte[index][18] < 1 || listByte[index][18] > 8)
                 return false;
 
 
-            MainForm.zoneNum = (byte)listByte[index][6];
+            MainForm.zoneNum = listByte[index][6];
             for (int i = 0; i < MainForm.ZONE_SIZE; i++)
             {
                 if (i < MainForm.zoneNum)
                 {
-                    MainForm.channelNum[i] = (byte)listByte[index][7 + i];
+                    MainForm.channelNum[i] = listByte[index][7 + i];
                 }
                 else
                 {
@@ -1244,44 +1244,44 @@ namespace ClientProgrammingSoftwave
                 }
             }
 
-            MainForm.linkmanNum = (byte)listByte[index][15];
-            MainForm.rxGroupListNum = (byte)listByte[index][16];
-            MainForm.SMS_Num = (byte)listByte[index][17];
-            MainForm.scanListNum = (byte)listByte[index][18];
+            MainForm.linkmanNum = listByte[index][15];
+            MainForm.rxGroupListNum = listByte[index][16];
+            MainForm.SMS_Num = listByte[index][17];
+            MainForm.scanListNum = listByte[index][18];
 
             index = findUpdateData(0x82, 0x01, 0x00);
-            MainForm.dtBaseConfigInfo.Rows[0]["NoiseLevel"] = (byte)listByte[index][6];
-            MainForm.dtBaseConfigInfo.Rows[0]["SavePowerMode"] = (byte)listByte[index][7];
-            MainForm.dtBaseConfigInfo.Rows[0]["TOT"] = (byte)listByte[index][8];
-            int localID = (byte)listByte[index][9];
-            localID |= (byte)listByte[index][10] << 8;
-            localID |= (byte)listByte[index][11] << 16;
+            MainForm.dtBaseConfigInfo.Rows[0]["NoiseLevel"] = listByte[index][6];
+            MainForm.dtBaseConfigInfo.Rows[0]["SavePowerMode"] = listByte[index][7];
+            MainForm.dtBaseConfigInfo.Rows[0]["TOT"] = listByte[index][8];
+            int localID = listByte[index][9];
+            localID |= listByte[index][10] << 8;
+            localID |= listByte[index][11] << 16;
             MainForm.dtBaseConfigInfo.Rows[0]["LocalID"] = localID.ToString();
-            MainForm.dtBaseConfigInfo.Rows[0]["VoxLevel"] = (byte)listByte[index][12];
-            MainForm.dtBaseConfigInfo.Rows[0]["VoxDelayTime"] = (byte)listByte[index][13];
+            MainForm.dtBaseConfigInfo.Rows[0]["VoxLevel"] = listByte[index][12];
+            MainForm.dtBaseConfigInfo.Rows[0]["VoxDelayTime"] = listByte[index][13];
             //ToneAlert
-            MainForm.dtBaseConfigInfo.Rows[0]["OpenAlertTone"] = (byte)listByte[index][14] & (1 << 0);
-            MainForm.dtBaseConfigInfo.Rows[0]["LowBatAlertTone"] = ((byte)listByte[index][14] & (1 << 1)) >> 1;
-            MainForm.dtBaseConfigInfo.Rows[0]["KeyAlertTone"] = ((byte)listByte[index][14] & (1 << 2)) >> 2;
-            MainForm.dtBaseConfigInfo.Rows[0]["DigitCallAlertTone"] = ((byte)listByte[index][14] & (1 << 3)) >> 3;
-            MainForm.dtBaseConfigInfo.Rows[0]["SMS_AlertTone"] = ((byte)listByte[index][14] & (1 << 4)) >> 4;
-            MainForm.dtBaseConfigInfo.Rows[0]["Voicebroadcast"] = ((byte)listByte[index][14] & (1 << 5)) >> 5;
-            MainForm.dtBaseConfigInfo.Rows[0]["LongPressTime"] = (byte)listByte[index][15];
-            MainForm.dtBaseConfigInfo.Rows[0]["PF1_ShortPress"] = (byte)listByte[index][16];
-            MainForm.dtBaseConfigInfo.Rows[0]["PF1_LongPress"] = (byte)listByte[index][17];
-            MainForm.dtBaseConfigInfo.Rows[0]["PF2_ShortPress"] = (byte)listByte[index][18];
-            MainForm.dtBaseConfigInfo.Rows[0]["PF2_LongPress"] = (byte)listByte[index][19];
-            MainForm.dtBaseConfigInfo.Rows[0]["P1_ShortPress"] = (byte)listByte[index][20];
-            MainForm.dtBaseConfigInfo.Rows[0]["P1_LongPress"] = (byte)listByte[index][21];
-            MainForm.dtBaseConfigInfo.Rows[0]["P2_ShortPress"] = (byte)listByte[index][22];
-            MainForm.dtBaseConfigInfo.Rows[0]["P2_LongPress"] = (byte)listByte[index][23];
-            MainForm.dtBaseConfigInfo.Rows[0]["LanguageDisplay"] = (byte)listByte[index][24];
-            MainForm.dtBaseConfigInfo.Rows[0]["BacklightLevel"] = (byte)listByte[index][25];
-            MainForm.dtBaseConfigInfo.Rows[0]["BacklightTime"] = (byte)listByte[index][26];
-            MainForm.dtBaseConfigInfo.Rows[0]["LockKeyTime"] = (byte)listByte[index][27];
-            MainForm.dtBaseConfigInfo.Rows[0]["RemoteMoniTime"] = (byte)listByte[index][28];
-            MainForm.dtBaseConfigInfo.Rows[0]["ScanListSelect"] = (byte)listByte[index][29];
-            if ((byte)listByte[index][30] > 0)
+            MainForm.dtBaseConfigInfo.Rows[0]["OpenAlertTone"] = listByte[index][14] & (1 << 0);
+            MainForm.dtBaseConfigInfo.Rows[0]["LowBatAlertTone"] = (listByte[index][14] & (1 << 1)) >> 1;
+            MainForm.dtBaseConfigInfo.Rows[0]["KeyAlertTone"] = (listByte[index][14] & (1 << 2)) >> 2;
+            MainForm.dtBaseConfigInfo.Rows[0]["DigitCallAlertTone"] = (listByte[index][14] & (1 << 3)) >> 3;
+            MainForm.dtBaseConfigInfo.Rows[0]["SMS_AlertTone"] = (listByte[index][14] & (1 << 4)) >> 4;
+            MainForm.dtBaseConfigInfo.Rows[0]["Voicebroadcast"] = (listByte[index][14] & (1 << 5)) >> 5;
+            MainForm.dtBaseConfigInfo.Rows[0]["LongPressTime"] = listByte[index][15];
+            MainForm.dtBaseConfigInfo.Rows[0]["PF1_ShortPress"] = listByte[index][16];
+            MainForm.dtBaseConfigInfo.Rows[0]["PF1_LongPress"] = listByte[index][17];
+            MainForm.dtBaseConfigInfo.Rows[0]["PF2_ShortPress"] = listByte[index][18];
+            MainForm.dtBaseConfigInfo.Rows[0]["PF2_LongPress"] = listByte[index][19];
+            MainForm.dtBaseConfigInfo.Rows[0]["P1_ShortPress"] = listByte[index][20];
+            MainForm.dtBaseConfigInfo.Rows[0]["P1_LongPress"] = listByte[index][21];
+            MainForm.dtBaseConfigInfo.Rows[0]["P2_ShortPress"] = listByte[index][22];
+            MainForm.dtBaseConfigInfo.Rows[0]["P2_LongPress"] = listByte[index][23];
+            MainForm.dtBaseConfigInfo.Rows[0]["LanguageDisplay"] = listByte[index][24];
+            MainForm.dtBaseConfigInfo.Rows[0]["BacklightLevel"] = listByte[index][25];
+            MainForm.dtBaseConfigInfo.Rows[0]["BacklightTime"] = listByte[index][26];
+            MainForm.dtBaseConfigInfo.Rows[0]["LockKeyTime"] = listByte[index][27];
+            MainForm.dtBaseConfigInfo.Rows[0]["RemoteMoniTime"] = listByte[index][28];
+            MainForm.dtBaseConfigInfo.Rows[0]["ScanListSelect"] = listByte[index][29];
+            if (listByte[index][30] > 0)
             {
                 MainForm.dtBaseConfigInfo.Rows[0]["FreqDisplay"] = true;
             }
@@ -1342,31 +1342,31 @@ namespace ClientProgrammingSoftwave
                         MainForm.listChannelInfo[i].Rows.Add(dr);
                         // 4-byte little-endian Hz, turned back into MHz with 5 decimals. For
                         // example, 438500000 becomes "438.50000".
-                        int RXFREQ = (byte)listByte[index][indexCnt + 3] << 24 | (byte)listByte[index][indexCnt + 2] << 16 | (byte)listByte[index][indexCnt + 1] << 8 | (byte)listByte[index][indexCnt];
+                        int RXFREQ = listByte[index][indexCnt + 3] << 24 | listByte[index][indexCnt + 2] << 16 | listByte[index][indexCnt + 1] << 8 | listByte[index][indexCnt];
                         double rxFreq = RXFREQ / 1000000.0;
                         MainForm.listChannelInfo[i].Rows[j * 4 + k]["RxFreq"] = string.Format("{0:F5}", (rxFreq)); 
-                        int TXFREQ = (byte)listByte[index][indexCnt + 7] << 24 | (byte)listByte[index][indexCnt + 6] << 16 | (byte)listByte[index][indexCnt + 5] << 8 | (byte)listByte[index][indexCnt + 4];
+                        int TXFREQ = listByte[index][indexCnt + 7] << 24 | listByte[index][indexCnt + 6] << 16 | listByte[index][indexCnt + 5] << 8 | listByte[index][indexCnt + 4];
                         double txFreq = TXFREQ / 1000000.0;
                         MainForm.listChannelInfo[i].Rows[j * 4 + k]["TxFreq"] = string.Format("{0:F5}", (txFreq));
 
-                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["WorkMode"] = ((byte)listByte[index][indexCnt + 8] & 0x3);
-                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["PowerLevel"] = (((byte)listByte[index][indexCnt + 8] & 0x4) >> 2);
-                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["TxLimit"] = (((byte)listByte[index][indexCnt + 8] & 0x18) >> 3);
-                        if (((byte)listByte[index][indexCnt + 8] & 0x20) > 0)
+                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["WorkMode"] = (listByte[index][indexCnt + 8] & 0x3);
+                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["PowerLevel"] = ((listByte[index][indexCnt + 8] & 0x4) >> 2);
+                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["TxLimit"] = ((listByte[index][indexCnt + 8] & 0x18) >> 3);
+                        if ((listByte[index][indexCnt + 8] & 0x20) > 0)
                         {
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["OnlyRx"] = true;
                         }
                         else
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["OnlyRx"] = false;
 
-                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["Rx_CC"] = ((byte)listByte[index][indexCnt + 9] & (0x0F));
-                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["Tx_CC"] = (((byte)listByte[index][indexCnt + 9] & (0xF0)) >> 4);
+                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["Rx_CC"] = (listByte[index][indexCnt + 9] & (0x0F));
+                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["Tx_CC"] = ((listByte[index][indexCnt + 9] & (0xF0)) >> 4);
 
-                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["TxLinkman"] = (byte)listByte[index][indexCnt + 10];
-                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["RxGroupList"] = (byte)listByte[index][indexCnt + 11];
+                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["TxLinkman"] = listByte[index][indexCnt + 10];
+                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["RxGroupList"] = listByte[index][indexCnt + 11];
                         int VOICEENCRYPT = listByte[index][indexCnt + 13] << 8 | listByte[index][indexCnt + 12];
                         MainForm.listChannelInfo[i].Rows[j * 4 + k]["VoiceEncrypt"] = VOICEENCRYPT;
-                        int RXDATA = (byte)listByte[index][indexCnt + 15] << 8 | (byte)listByte[index][indexCnt + 14];
+                        int RXDATA = listByte[index][indexCnt + 15] << 8 | listByte[index][indexCnt + 14];
                         // The high nibble selects the sub-audio kind: 0 is CTCSS in tenths of Hz,
                         // 0x2 and 0xA are DCS with the code in the low 11 bits, and anything else
                         // (such as 0xFFFF) is none. The fields that are not used get the fixed
@@ -1399,7 +1399,7 @@ namespace ClientProgrammingSoftwave
                                 break;
                         }
 
-                        int TXDATA = (byte)listByte[index][indexCnt + 17] << 8 | (byte)listByte[index][indexCnt + 16];
+                        int TXDATA = listByte[index][indexCnt + 17] << 8 | listByte[index][indexCnt + 16];
                         switch (TXDATA & 0xF000)
                         {
                             case 0x0000:
@@ -1427,7 +1427,7 @@ namespace ClientProgrammingSoftwave
                                 MainForm.listChannelInfo[i].Rows[j * 4 + k]["Tx_DCS"] = "017";
                                 break;
                         }
-                        if (((byte)listByte[index][indexCnt + 18] & 0x01) > 0)
+                        if ((listByte[index][indexCnt + 18] & 0x01) > 0)
                         {
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["VoiceEncryptEnable"] = true;
                         }
@@ -1435,14 +1435,14 @@ namespace ClientProgrammingSoftwave
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["VoiceEncryptEnable"] = false;
 
                         // Slot values above 2 are read as 0.
-                        int TdmaSlot = ((byte)listByte[index][indexCnt + 18] & 0x06) >> 1;
+                        int TdmaSlot = (listByte[index][indexCnt + 18] & 0x06) >> 1;
                         if (TdmaSlot > 2)
                         {
                             TdmaSlot = 0;
                         }
                         MainForm.listChannelInfo[i].Rows[j * 4 + k]["SlotSelect"] = TdmaSlot;
 
-                        if (((byte)listByte[index][indexCnt + 18] & 0x08) > 0)
+                        if ((listByte[index][indexCnt + 18] & 0x08) > 0)
                         {
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["TDMA"] = true;
                         }
@@ -1450,16 +1450,16 @@ namespace ClientProgrammingSoftwave
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["TDMA"] = false;
 
 
-                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["BandWidth"] = ((byte)listByte[index][indexCnt + 18] & (1 << 4))>>4;
+                        MainForm.listChannelInfo[i].Rows[j * 4 + k]["BandWidth"] = (listByte[index][indexCnt + 18] & (1 << 4))>>4;
 
-                        if (((byte)listByte[index][indexCnt + 18] & 0x20) > 0)
+                        if ((listByte[index][indexCnt + 18] & 0x20) > 0)
                         {
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["Compand"] = true;
                         }
                         else
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["Compand"] = false;
 
-                        if (((byte)listByte[index][indexCnt + 18] & 0x40) > 0)
+                        if ((listByte[index][indexCnt + 18] & 0x40) > 0)
                         {
                             MainForm.listChannelInfo[i].Rows[j * 4 + k]["Emphasize"] = true;
                         }
@@ -1499,14 +1499,14 @@ namespace ClientProgrammingSoftwave
                     string[] aRName = new String[3];
                     // The type byte follows the 1-based index byte. Codes other than 0x06 and 0x05
                     // are all shown as 组呼.
-                    if ((byte)listByte[index][indexCnt + 1] == 0x06)
+                    if (listByte[index][indexCnt + 1] == 0x06)
                         aRName[1] = "全呼";
-                    else if ((byte)listByte[index][indexCnt + 1] == 0x05)
+                    else if (listByte[index][indexCnt + 1] == 0x05)
                         aRName[1] = "个呼";
                     else
                         aRName[1] = "组呼";
                     aRName[0] = byteArrayToString(listByte[index], indexCnt + 2, 10);
-                    int iD = (byte)listByte[index][indexCnt + 12] | (byte)listByte[index][indexCnt + 13] << 8 | (byte)listByte[index][indexCnt + 14] << 16;
+                    int iD = listByte[index][indexCnt + 12] | listByte[index][indexCnt + 13] << 8 | listByte[index][indexCnt + 14] << 16;
                     aRName[2] = iD.ToString();
                     MainForm.dtLinkman.Rows.Add(aRName);
                     indexCnt += 15;
@@ -1524,7 +1524,7 @@ namespace ClientProgrammingSoftwave
                 List<int> listIDMember = new System.Collections.Generic.List<int>();
                 MainForm.listRxGroupListMember.Add(listIDMember);
                 // Member counts above 10 are read as an empty group.
-                int RangeCnt = (byte)listByte[index][indexCnt + 14];
+                int RangeCnt = listByte[index][indexCnt + 14];
                 if (RangeCnt > 10)
                 {
                     RangeCnt = 0;
@@ -1534,7 +1534,7 @@ namespace ClientProgrammingSoftwave
                 {
                     // Each member is 4 bytes. The first is the index and is skipped, and the next
                     // 3 are the ID, low byte first.
-                    int iD = (byte)listByte[index][indexCnt + 1] | (byte)listByte[index][indexCnt + 2] << 8 | (byte)listByte[index][indexCnt + 3] << 16;
+                    int iD = listByte[index][indexCnt + 1] | listByte[index][indexCnt + 2] << 8 | listByte[index][indexCnt + 3] << 16;
                     MainForm.listRxGroupListMember[i].Add(iD);
                     indexCnt += 4;
                 }
@@ -1585,7 +1585,7 @@ namespace ClientProgrammingSoftwave
 
                 MainForm.listScanListMember.Add(dt);
                 // Member counts above 16 are read as an empty list.
-                int RangeCnt = (byte)listByte[index][indexCnt + 12];
+                int RangeCnt = listByte[index][indexCnt + 12];
                 if (RangeCnt > 16)
                 {
                     RangeCnt = 0;
@@ -1690,8 +1690,7 @@ namespace ClientProgrammingSoftwave
                 }
             }
             
-            string s = Encoding.GetEncoding("GBK").GetString(src.Skip(srcIndex).Take(index).ToArray());
-            return s;
+            return Encoding.GetEncoding("GBK").GetString(src.Skip(srcIndex).Take(index).ToArray());
         }
 
         //关闭串口
