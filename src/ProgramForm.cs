@@ -811,7 +811,7 @@ namespace ClientProgrammingSoftwave
                     if (page == 0x00)
                     {
                         txDataBuff[indexCnt++] = (byte)(MainForm.zoneNum);
-                        for (int i = 0; i < 8; i++)
+                        for (int i = 0; i < MainForm.ZONE_SIZE; i++)
                         {
                             if (i < MainForm.zoneNum)
                             {
@@ -1221,11 +1221,11 @@ namespace ClientProgrammingSoftwave
                         return false;
                 }
             }
-            if (listByte[index][15] < 1 || listByte[index][15] > 128)
+            if (listByte[index][15] < 1 || listByte[index][15] > MainForm.LINKMAN_SIZE)
                 return false;
             if (listByte[index][16] < 1 || listByte[index][16] > 32)
                 return false;
-            if (listByte[index][17] < 1 || listByte[index][17] > 20)
+            if (listByte[index][17] < 1 || listByte[index][17] > MainForm.SMS_SIZE)
                 return false;
             if (listByte[index][18] < 1 || listByte[index][18] > 8)
                 return false;
