@@ -1300,8 +1300,8 @@ namespace ClientProgrammingSoftwave
             MainForm.listChannelInfo.Clear();
             for (int i = 0; i < MainForm.zoneNum; i++)
             {
-                List<string> listcNmae = new List<string>();
-                MainForm.listChannelName.Add(listcNmae);
+                List<string> channelNameSingleZone = new List<string>();
+                MainForm.listChannelName.Add(channelNameSingleZone);
                 MainForm.listChannelInfoDataTableAdd();
 
                 // Number of 4-channel parts, rounded up. For example, 10 channels give 3 parts,
@@ -1335,7 +1335,7 @@ namespace ClientProgrammingSoftwave
 
                     for (int k = 0; k < readCnt; k++)
                     {
-                        listcNmae.Add(byteArrayToString(listByte[index], indexCnt, 10));              
+                        channelNameSingleZone.Add(byteArrayToString(listByte[index], indexCnt, 10));              
                         indexCnt += 10;  //索引增加到文件名末尾
 
                         DataRow dr = MainForm.listChannelInfo[i].NewRow();
@@ -1476,39 +1476,39 @@ namespace ClientProgrammingSoftwave
 
             MainForm.dtLinkman.Rows.Clear();
             // Number of 8-contact parts, rounded up.
-            int ARRange = MainForm.linkmanNum / 8;
-            int ARReMod = MainForm.linkmanNum % 8;
-            if (ARReMod > 0)
+            int linkmanRange = MainForm.linkmanNum / 8;
+            int linkmanReMod = MainForm.linkmanNum % 8;
+            if (linkmanReMod > 0)
             {
-                ARRange++;
+                linkmanRange++;
             }
-            for (int i = 0; i < ARRange; i++)
+            for (int i = 0; i < linkmanRange; i++)
             {
                 index = findUpdateData(0x84, 0, (byte)(i));
                 int indexCnt = 6;
                 int readCnt;
-                if ((i == ARRange - 1) && (ARReMod > 0))
+                if ((i == linkmanRange - 1) && (linkmanReMod > 0))
                 {
-                    readCnt = ARReMod;
+                    readCnt = linkmanReMod;
                 }
                 else
                     readCnt = 8;
 
                 for (int j = 0; j < readCnt; j++)
                 {
-                    string[] aRName = new String[3];
+                    string[] linkmanRow = new String[3];
                     // The type byte follows the 1-based index byte. Codes other than 0x06 and 0x05
                     // are all shown as 组呼.
                     if (listByte[index][indexCnt + 1] == 0x06)
-                        aRName[1] = "全呼";
+                        linkmanRow[1] = "全呼";
                     else if (listByte[index][indexCnt + 1] == 0x05)
-                        aRName[1] = "个呼";
+                        linkmanRow[1] = "个呼";
                     else
-                        aRName[1] = "组呼";
-                    aRName[0] = byteArrayToString(listByte[index], indexCnt + 2, 10);
+                        linkmanRow[1] = "组呼";
+                    linkmanRow[0] = byteArrayToString(listByte[index], indexCnt + 2, 10);
                     int iD = listByte[index][indexCnt + 12] | listByte[index][indexCnt + 13] << 8 | listByte[index][indexCnt + 14] << 16;
-                    aRName[2] = iD.ToString();
-                    MainForm.dtLinkman.Rows.Add(aRName);
+                    linkmanRow[2] = iD.ToString();
+                    MainForm.dtLinkman.Rows.Add(linkmanRow);
                     indexCnt += 15;
                 }
             }
