@@ -789,9 +789,6 @@ namespace ClientProgrammingSoftwave
             // box derives from TextBox.
             if (e.Control.GetType().BaseType.Name == "TextBox")
             {
-                // The new TextBox is replaced at once by the cast on the next line; only e.Control
-                // is used.
-                textBoxControl = new TextBox();
                 textBoxControl = (TextBox)e.Control;//获得当前文本框的句柄
                 // The grid reuses its editing control, so the KeyPress handler is taken off before
                 // it is attached again, and it stays attached once.
