@@ -4,7 +4,7 @@ using Xunit;
 namespace ClientProgrammingSoftwave.Tests
 {
     /// <summary>
-    /// The system settings page (issue 5).
+    /// The system settings page.
     /// </summary>
     public class BaseConfigTests
     {

@@ -14,7 +14,7 @@ namespace ClientProgrammingSoftwave.Tests
 {
     /// <summary>
     /// Opens MainForm as Program.Main does and works it as a user would: its controls, its buttons,
-    /// and the modal dialogs a job opens, which a WinForms timer answers while the dialog blocks.
+    /// and the modal dialogs they open, which a WinForms timer answers while the dialog blocks.
     /// </summary>
     public sealed class FormDriver : IDisposable
     {

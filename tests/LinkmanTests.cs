@@ -4,7 +4,7 @@ using Xunit;
 namespace ClientProgrammingSoftwave.Tests
 {
     /// <summary>
-    /// The contacts page (issue 3): rows 0-2 of the start data are 全呼 16777215, 组呼1 (组呼 1) and
+    /// The contacts page: rows 0-2 of the start data are 全呼 16777215, 组呼1 (组呼 1) and
     /// 个呼1 (个呼 1).
     /// </summary>
     public class LinkmanTests

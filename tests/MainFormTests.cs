@@ -5,7 +5,7 @@ using Xunit;
 namespace ClientProgrammingSoftwave.Tests
 {
     /// <summary>
-    /// The start (issue 2): MainForm opens on a new configuration with every page filled.
+    /// The start: MainForm opens on a new configuration with every page filled.
     /// </summary>
     public class MainFormTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace ClientProgrammingSoftwave.Tests
 {
     /// <summary>
-    /// Reading from and writing to the radio stand-in through ProgramForm (issue 7). The test
+    /// Reading from and writing to the radio stand-in through ProgramForm. The test
     /// command preloads stubs/libptyioctl.so so that mono can open the stand-in's pty.
     /// </summary>
     public class ProgramTests

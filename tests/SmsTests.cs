@@ -6,7 +6,7 @@ using Xunit;
 namespace ClientProgrammingSoftwave.Tests
 {
     /// <summary>
-    /// The text message page (issue 4).
+    /// The text message page.
     /// </summary>
     public class SmsTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace ClientProgrammingSoftwave.Tests
 {
     /// <summary>
-    /// The zones and channels page (issue 6).
+    /// The zones and channels page.
     /// </summary>
     public class ZoneTests
     {
