@@ -78,10 +78,13 @@ namespace ClientProgrammingSoftwave
             // Mono commits an edited cell before it raises CellLeave, where .NET raises CellLeave
             // first. There the contact rules run from CellValidating, while the cell still holds
             // its old value, and the cell keeps the editor's text, which the rules may put back.
+            // Mono raises CellLeave only when the current cell moves, so a message is stored when
+            // its edit ends.
             if (isMono)
             {
                 dataGridView1.CellValidating += (sender, e) => dataGridView1_CellLeave(sender, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
                 dataGridView1.CellEndEdit += (sender, e) => dataGridView1[e.ColumnIndex, e.RowIndex].Value = (e.ColumnIndex == 1) ? comboBoxControl.Text : textBoxControl.Text;
+                dataGridView2.CellEndEdit += dataGridView2_CellLeave;
             }
 
             comboBox_ComPort.Items.AddRange(SerialPort.GetPortNames());

@@ -53,6 +53,29 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
+        public void MessageEditEndedInPlaceIsWrittenAndReadBack()
+        {
+            using (RadioStandIn radio = new RadioStandIn())
+            using (FormDriver driver = new FormDriver())
+            {
+                DataGridView linkman = driver.Get<DataGridView>("dataGridView1");
+                DataGridView sms = driver.Get<DataGridView>("dataGridView2");
+                linkman.CurrentCell = linkman[2, 1];
+                // Enter on the last row ends the edit without moving the current cell.
+                sms.CurrentCell = sms[0, 0];
+                sms.BeginEdit(true);
+                sms.EditingControl.Text = "Hello! there";
+                sms.EndEdit();
+
+                driver.Program("button_Write");
+                MainForm.dt_SMS.Rows[0][0] = "本地";
+                driver.Program("button_Read");
+                Assert.Equal(new[] { "写频成功!", "读频成功!" }, driver.Messages);
+                Assert.Equal("Hello! there", sms[0, 0].Value);
+            }
+        }
+
+        [Fact]
         public void WrongPasswordAsksForTheRightOne()
         {
             using (RadioStandIn radio = new RadioStandIn("--password 123456"))
